@@ -15,7 +15,7 @@ public static class Program
         var ui = new UIHandler { player = new ThirdPersonController(), TapJoy = new PlacementExample() };
         foreach (var dialog in dialogs)
         {
-            dialog.SetValue(ui, new GameObject { name = dialog.Name });
+            dialog.SetValue(ui, new GameObject());
         }
         foreach (var name in new[] { "Awake", "Start" })
         {
@@ -53,13 +53,13 @@ public static class Program
                 Console.WriteLine("scene: " + SceneManager.loaded);
                 if (SceneManager.loaded == "LevelSelection")
                 {
-                    Console.WriteLine("(not part of this project)");
+                    Console.WriteLine($"(not part of this project) timeScale {Time.timeScale}");
                     return;
                 }
                 SceneManager.loaded = null;
                 ui = BuildScene();
             }
-            Console.WriteLine($"showing [{string.Join(" ", dialogs.Select(d => (GameObject)d.GetValue(ui)).Where(d => d.activeSelf).Select(d => d.name))}] timeScale {Time.timeScale} LevelNo {PlayerPrefs.GetInt("LevelNo")} UnLocked {PlayerPrefs.GetInt("UnLocked")} isJumping {ui.player.isJumping} isAttacking {ui.player.isAttacking}");
+            Console.WriteLine($"showing [{string.Join(" ", dialogs.Where(d => ((GameObject)d.GetValue(ui)).activeSelf).Select(d => d.Name))}] timeScale {Time.timeScale} LevelNo {PlayerPrefs.GetInt("LevelNo")} UnLocked {PlayerPrefs.GetInt("UnLocked")} isJumping {ui.player.isJumping} isAttacking {ui.player.isAttacking}");
         }
     }
 }

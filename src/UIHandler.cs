@@ -95,6 +95,7 @@ public class UIHandler : MonoBehaviour
     public void HomeButtonPressed ()
     {
         AdInitializer.ShowAdmobIntestetial();
+        Time.timeScale = 1f;
         SceneManager.LoadScene("LevelSelection");
 
     }

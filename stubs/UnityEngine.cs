@@ -5,7 +5,6 @@ namespace UnityEngine
 {
     public class GameObject
     {
-        public string name;
         public bool activeSelf = true;
 
         public void SetActive(bool value)

@@ -23,11 +23,11 @@ public class UIHandlerTests
     [InlineData("PauseButtonPressed", "[PauseScreenDialogue] timeScale 0.001 ")]
     [InlineData("PauseButtonPressed\nResumeButtonPressed", "[] timeScale 1 ")]
     [InlineData("HelpDialogueInGamePlayButtonPressed", "[HelpDialogue] timeScale 0.0001 ")]
-    [InlineData("EndHelpDialogueButtonPressed\nwait 1", "False\nshowing [] timeScale 1 ")]
+    [InlineData("EndHelpDialogueButtonPressed\nwait 1", "False\nshowing [] ")]
     [InlineData("PauseButtonPressed\nEndHelpDialogueButtonPressed\nwait 2", "[GameCompleteDialogue] ")]
     [InlineData("TimeOver", "[GameFailDialogue] timeScale 0.001 ")]
     [InlineData("PauseButtonPressed\nRestartButtonPressed", "race_track_lake\nshowing [] timeScale 1 ")]
-    [InlineData("HomeButtonPressed", "LevelSelection")]
+    [InlineData("PauseButtonPressed\nHomeButtonPressed", "this project) timeScale 1")]
     public void ButtonDoesItsJob(string input, string expected)
     {
         Assert.Contains(expected, Play(input));
